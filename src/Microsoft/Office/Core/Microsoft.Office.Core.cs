@@ -16,4 +16,24 @@ namespace Microsoft.Office.Core{
         [return: MarshalAsAttribute(UnmanagedType.BStr)]
         string GetCustomUI([In()] [MarshalAsAttribute(UnmanagedType.BStr)] string RibbonID);
     }
+
+    /// <summary>
+    /// Handed to the onLoad callback; the add-in keeps it and calls none of its members.
+    /// </summary>
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000C03A7-0000-0000-C000-000000000046")]
+    [ComImport()]
+    public interface IRibbonUI
+    {
+    }
+
+    /// <summary>
+    /// The control that a callback is made for; the add-in calls none of its members.
+    /// </summary>
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000C0395-0000-0000-C000-000000000046")]
+    [ComImport()]
+    public interface IRibbonControl
+    {
+    }
 }
