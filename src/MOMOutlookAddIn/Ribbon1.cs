@@ -90,6 +90,7 @@ namespace MOMOutlookAddIn
                     Form mom_form = new CalScanner.MOM_Form(EntryID, ThisAddIn.calendar, ThisAddIn.ns, recipientList, ThisAddIn.emailNameMappingDict, ThisAddIn.app);
                     // Modal, so Outlook's window is blocked until the minutes form closes.
                     mom_form.ShowDialog();
+                    mom_form.Dispose();
                 }
             }
         }
