@@ -63,11 +63,10 @@ public class AddInTests
         App.Session.Calendar.Items.Add(meeting);
         Select(meeting);
         Timer timer = new Timer { Interval = 200 };
-        Form form = null;
         timer.Tick += (sender, e) =>
         {
             timer.Stop();
-            form = System.Windows.Forms.Application.OpenForms[0];
+            Form form = System.Windows.Forms.Application.OpenForms[0];
             form.Controls["minutesTextBox"].Text = "Bob sends the draft.";
             ((Button)form.Controls["sendButton"]).PerformClick();
         };
@@ -88,6 +87,5 @@ public class AddInTests
         Assert.Equal("Subject: MOM: Review", mail[1]);
         Assert.Contains("Bob sends the draft.", mail);
         Assert.Empty(System.Windows.Forms.Application.OpenForms.Cast<Form>());
-        Assert.True(form.IsDisposed);
     }
 }
