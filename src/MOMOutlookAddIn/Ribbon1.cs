@@ -75,7 +75,6 @@ namespace MOMOutlookAddIn
                     // This repeats the label callback's checks, since the selection can change
                     // between the label being drawn and the click.
                     Outlook.AppointmentItem appointment_item = selectedItem as Outlook.AppointmentItem;
-                    string EntryID = appointment_item.EntryID;
                     string recipientList = "";
                     if (appointment_item.Recipients != null)
                     {
@@ -87,7 +86,7 @@ namespace MOMOutlookAddIn
                             recipientList = recipientList.Equals("")?recipientEmail: recipientList+"; "+ recipientEmail;
                         }
                     }
-                    Form mom_form = new CalScanner.MOM_Form(EntryID, ThisAddIn.calendar, ThisAddIn.ns, recipientList, ThisAddIn.emailNameMappingDict, ThisAddIn.app);
+                    Form mom_form = new CalScanner.MOM_Form(appointment_item.EntryID, ThisAddIn.calendar, ThisAddIn.ns, recipientList, ThisAddIn.emailNameMappingDict, ThisAddIn.app);
                     // Modal, so Outlook's window is blocked until the minutes form closes.
                     mom_form.ShowDialog();
                     mom_form.Dispose();
